@@ -79,6 +79,21 @@ namespace qyWeixinSecurityProvider
         public List<int> partylist { get; private set; }
     }
 
+    public class Department
+    {
+        public int id { get; set; }
+        public string name { get; set; }
+        public int parentid { get; set; }
+    }
+
+    public class User
+    {
+        public string userid { get; set; }
+        public string name { get; set; }
+        public List<int> department { get; set; }
+        public extattr extattr { get; set; }
+    }
+
     public class TagMember
     {
         public string userid { get; set; }
